@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.TraiotManagement.Localization
+{
+    public class TraiotManagementResource
+    {
+    }
+}
