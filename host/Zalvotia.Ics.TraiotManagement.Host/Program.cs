@@ -8,6 +8,7 @@ builder.Services.AddDbContext<TraiotManagementDbContext>((serviceProvider, optio
     options.UseSqlite(serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
 
 var app = builder.Build();
+app.InitializeApplication();
 using (var scope = app.Services.CreateScope())
 {
     scope.ServiceProvider.GetRequiredService<TraiotManagementDbContext>().Database.EnsureCreated();

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using AutoMapper;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
 using Microsoft.AspNetCore.Mvc.RazorPages;
@@ -324,6 +325,11 @@ namespace Microsoft.Extensions.DependencyInjection
             modules.ForEach(module => module.ServiceConfigurationContext = context);
             modules.ForEach(module => module.PreConfigureServices(context));
             modules.ForEach(module => module.ConfigureServices(context));
+        }
+
+        public static void InitializeApplication(this IApplicationBuilder app)
+        {
+            app.ApplicationServices.GetRequiredService<IMapper>();
         }
 
         public static void ExecutePreConfiguredActions<TOptions>(this IServiceCollection services, TOptions options)
