@@ -18,14 +18,14 @@ namespace Zalvotia.Ics.TraiotManagement.Web.Menus
         {
             var l = context.GetLocalizer<TraiotManagementResource>();
 
-            var groupItem = new ApplicationMenuItem("TraiotManagement", l["TraiotManagement"], "~/TraiotManagement", icon: "fa fa-globe");
+            var groupItem = new ApplicationMenuItem(TraiotManagementMenus.Prefix, l["TraiotManagement"], "~/TraiotManagement", icon: "fa fa-globe");
             if (await context.IsGrantedAsync("TraiotManagement.TraiotClientType"))
             {
-                groupItem.AddItem(new ApplicationMenuItem("TraiotManagement.TraiotClientType", l["Menu:TraiotClientType"], url: "/TraiotManagement/Clients/TraiotClientType"));
+                groupItem.AddItem(new ApplicationMenuItem(TraiotManagementMenus.TraiotClientType, l["Menu:TraiotClientType"], url: "/TraiotManagement/Clients/TraiotClientType"));
             }
             if (await context.IsGrantedAsync("TraiotManagement.TraiotClientInfo"))
             {
-                groupItem.AddItem(new ApplicationMenuItem("TraiotManagement.TraiotClientInfo", l["Menu:TraiotClientInfo"], url: "/TraiotManagement/Clients/TraiotClientInfo"));
+                groupItem.AddItem(new ApplicationMenuItem(TraiotManagementMenus.TraiotClientInfo, l["Menu:TraiotClientInfo"], url: "/TraiotManagement/Clients/TraiotClientInfo"));
             }
             if (groupItem.Items.Count > 0)
             {
@@ -34,7 +34,7 @@ namespace Zalvotia.Ics.TraiotManagement.Web.Menus
 
             if (await context.IsGrantedAsync("TraiotManagement.TraiotRecord"))
             {
-                context.Menu.AddItem(new ApplicationMenuItem("TraiotManagement.TraiotRecord", l["Menu:TraiotRecord"], url: "/TraiotManagement/Records/TraiotRecord"));
+                context.Menu.AddItem(new ApplicationMenuItem(TraiotManagementMenus.TraiotRecord, l["Menu:TraiotRecord"], url: "/TraiotManagement/Records/TraiotRecord"));
             }
         }
     }
